@@ -18,6 +18,7 @@ public class MenuButtonTests
 
 	(Texture2D, bool, object) Seen() => (button.guiTexture.texture, button.audio_source.played, loadedLevel);
 
+	// Level_no is 3
 	[Theory]
 	[InlineData(sPause.Mainmenu, 1f, 0, 0, true, true)]
 	[InlineData(sPause.Replay, 1f, "Level 9", 0, true, true)]
