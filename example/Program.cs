@@ -10,9 +10,9 @@ Input.touches[0].position = new(50);
 button.Update();
 Input.touches[0].phase = TouchPhase.Ended;
 button.Update();
-Console.WriteLine("selected: {0}\nsound: {1}\nplay window: {2}\npause window: {3}\ntimeScale: {4}\nscene: {5}\nTotal_unlock_levels: {6}\nquit: {7}",
-	button.guiTexture.texture == button.selectr_texture, button.audio_source.played, button.Play_window.active, button.window_Pause.active,
-	Time.timeScale, Application.loadedLevel, PlayerPrefs.GetInt("Total_unlock_levels"), Application.quit);
+Console.WriteLine("sound: {0}\nplay window: {1}\npause window: {2}\ntimeScale: {3}\nscene: {4}\nTotal_unlock_levels: {5}",
+	button.audio_source.played, button.Play_window.active, button.window_Pause.active,
+	Time.timeScale, Application.loadedLevel, PlayerPrefs.GetInt("Total_unlock_levels"));
 
 public partial class Program
 {

@@ -18,7 +18,7 @@ public class MenuButtonTests
 
 	(Texture2D, bool, object) Seen() => (button.guiTexture.texture, button.audio_source.played, loadedLevel);
 
-	// Level_no is 3
+	// Level_no is 3, then an earlier level's 1
 	[Theory]
 	[InlineData(sPause.Mainmenu, 1f, 0, 0, true, true)]
 	[InlineData(sPause.Replay, 1f, "Level 9", 0, true, true)]
@@ -29,6 +29,8 @@ public class MenuButtonTests
 	{
 		button.btn = btn;
 		button.window_Pause.active = true;
+		button.ActionUp();
+		button.Level_no = 1;
 		button.ActionUp();
 		Assert.Equal((timeScale, scene, unlocked, play, pause), (Time.timeScale, loadedLevel, PlayerPrefs.GetInt("Total_unlock_levels"), button.Play_window.active, button.window_Pause.active));
 	}

@@ -169,7 +169,7 @@ public class MenuButton : MonoBehaviour
 			break;
 			
 			case sPause.Next:
-				PlayerPrefs.SetInt("Total_unlock_levels",Level_no+1);
+				PlayerPrefs.SetInt("Total_unlock_levels",Math.Max(PlayerPrefs.GetInt("Total_unlock_levels"),Level_no+1));
 				Application.LoadLevel(0);
                Time.timeScale = 1;
 			break;
