@@ -4,14 +4,14 @@ internal class EmptyMarker {
     }
     #endregion
 }
-///ItemType reprents the four item types which we will drop inside our grid
+///ItemType represents the four item types which we will drop inside our grid
 public enum ItemType {
 	None = 0,
 	Train = 1,
 	SlantTrain = 2,
 	Barigade = 3,
 }
-///SwipeDirection reprents the four swipe directions
+///SwipeDirection represents the four swipe directions
 public enum SwipeDirection {
 	Up,
 	Left,
